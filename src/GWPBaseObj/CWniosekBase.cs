@@ -1,0 +1,10 @@
+/*
+ * Base of both applications: only the flag that tells whether the application was modified.
+ */
+namespace GWPBaseObj
+{
+	public class CWniosekBase
+	{
+		public bool MODYFIKOWANO = false;
+	}
+}
